@@ -12,7 +12,7 @@ public class CarColorShelbyGame : MonoBehaviour
 		// colour.
 		redColorShelbyPrefs 	= PlayerPrefs.GetFloat("redColorShelby", 0.286f);
 		greenColorShelbyPrefs 	= PlayerPrefs.GetFloat("greenColorShelby", 0.168f);
-		blueColorShelbyPrefs 	= PlayerPrefs.GetFloat("blueColorShelby", 0.23f);
+		blueColorShelbyPrefs 	= PlayerPrefs.GetFloat("blueColorShelby", 0.023f);
         
         GetComponent<Renderer>().material.color = new Color(redColorShelbyPrefs, greenColorShelbyPrefs, blueColorShelbyPrefs, 1);
     }
