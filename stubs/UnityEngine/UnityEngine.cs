@@ -114,7 +114,7 @@ namespace UnityEngine
 	{
 		public void StartCoroutine(IEnumerator routine)
 		{
-			Engine.StartCoroutine(routine);
+			Engine.Resume(routine);
 		}
 
 		public void InvokeRepeating(string methodName, float time, float repeatRate)
@@ -353,11 +353,6 @@ namespace UnityEngine
 			Engine.button = button;
 		}
 
-		internal static void StartCoroutine(IEnumerator routine)
-		{
-			Resume(routine);
-		}
-
 		internal static void InvokeRepeating(MonoBehaviour script, string methodName, float time, float repeatRate)
 		{
 			MethodInfo method = script.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
@@ -380,7 +375,7 @@ namespace UnityEngine
 		}
 
 		// Runs the routine up to its next yield; it waits for a WaitForSeconds, else for the next frame.
-		static void Resume(IEnumerator routine)
+		internal static void Resume(IEnumerator routine)
 		{
 			if (routine.MoveNext())
 			{
