@@ -26,7 +26,7 @@ public class CarColorFORD_GT : MonoBehaviour
 		redColorFORD_GT = redColorFORD_GTPrefs;
 		greenColorFORD_GT = greenColorFORD_GTPrefs;
 		blueColorFORD_GT = blueColorFORD_GTPrefs;
-		renderer.material.color = new Color(redColorFORD_GTPrefs, greenColorFORD_GTPrefs, blueColorFORD_GTPrefs, 1f);
+		GetComponent<Renderer>().material.color = new Color(redColorFORD_GTPrefs, greenColorFORD_GTPrefs, blueColorFORD_GTPrefs, 1f);
 	}
 	
 	void OnGUI()
@@ -60,6 +60,6 @@ public class CarColorFORD_GT : MonoBehaviour
 		GUILayout.EndVertical();
 		
 		
-		renderer.material.color = new Color(redColorFORD_GT, greenColorFORD_GT, blueColorFORD_GT , 1f);
+		GetComponent<Renderer>().material.color = new Color(redColorFORD_GT, greenColorFORD_GT, blueColorFORD_GT , 1f);
 	}	
 }

@@ -23,7 +23,7 @@ public class CarColorFerrari360 : MonoBehaviour
 		redColorFerrari360 = redColorFerrari360Prefs;
 		greenColorFerrari360 = greenColorFerrari360Prefs;
 		blueColorFerrari360 = blueColorFerrari360Prefs;
-		renderer.material.color = new Color(redColorFerrari360Prefs, greenColorFerrari360Prefs, blueColorFerrari360Prefs, 1f);
+		GetComponent<Renderer>().material.color = new Color(redColorFerrari360Prefs, greenColorFerrari360Prefs, blueColorFerrari360Prefs, 1f);
 	}
 	
 	void OnGUI()
@@ -55,8 +55,8 @@ public class CarColorFerrari360 : MonoBehaviour
 		GUILayout.EndVertical();
 		
 		
-		// renderer.material is this renderer's own instance, so the tint leaves the shared
+		// .material is this renderer's own instance, so the tint leaves the shared
 		// material asset untouched.
-		renderer.material.color = new Color(redColorFerrari360, greenColorFerrari360, blueColorFerrari360 , 1f);
+		GetComponent<Renderer>().material.color = new Color(redColorFerrari360, greenColorFerrari360, blueColorFerrari360 , 1f);
 	}	
 }

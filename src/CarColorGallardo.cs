@@ -24,7 +24,7 @@ public class CarColorGallardo : MonoBehaviour
 		redColorGallardo = redColorGallardoPrefs;
 		greenColorGallardo = greenColorGallardoPrefs;
 		blueColorGallardo = blueColorGallardoPrefs;
-		renderer.material.color = new Color(redColorGallardoPrefs, greenColorGallardoPrefs, blueColorGallardoPrefs, 1f);
+		GetComponent<Renderer>().material.color = new Color(redColorGallardoPrefs, greenColorGallardoPrefs, blueColorGallardoPrefs, 1f);
 	}
 	
 	void OnGUI()
@@ -57,6 +57,6 @@ public class CarColorGallardo : MonoBehaviour
 		GUILayout.EndVertical();
 		
 		
-		renderer.material.color = new Color(redColorGallardo, greenColorGallardo, blueColorGallardo , 1f);
+		GetComponent<Renderer>().material.color = new Color(redColorGallardo, greenColorGallardo, blueColorGallardo , 1f);
 	}	
 }

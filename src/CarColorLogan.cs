@@ -22,7 +22,7 @@ public class CarColorLogan : MonoBehaviour
 		greenColorLogan = greenColorLoganPrefs;
 		blueColorLogan = blueColorLoganPrefs;
 		// Alpha is always 1; only red, green and blue are set by the player.
-		renderer.material.color = new Color(redColorLoganPrefs, greenColorLoganPrefs, blueColorLoganPrefs, 1f);
+		GetComponent<Renderer>().material.color = new Color(redColorLoganPrefs, greenColorLoganPrefs, blueColorLoganPrefs, 1f);
 	}
 	
 	void OnGUI()
@@ -56,6 +56,6 @@ public class CarColorLogan : MonoBehaviour
 		
 		// This is applied after the sliders in the same pass, so a drag recolours the body at
 		// once.
-		renderer.material.color = new Color(redColorLogan, greenColorLogan, blueColorLogan , 1f);
+		GetComponent<Renderer>().material.color = new Color(redColorLogan, greenColorLogan, blueColorLogan , 1f);
 	}	
 }

@@ -24,7 +24,7 @@ public class CarColorMustang : MonoBehaviour
 		redColorMustang = redColorMustangPrefs;
 		greenColorMustang = greenColorMustangPrefs;
 		blueColorMustang = blueColorMustangPrefs;
-		renderer.material.color = new Color(redColorMustangPrefs, greenColorMustangPrefs, blueColorMustangPrefs, 1f);
+		GetComponent<Renderer>().material.color = new Color(redColorMustangPrefs, greenColorMustangPrefs, blueColorMustangPrefs, 1f);
 	}
 	
 	void OnGUI()
@@ -58,6 +58,6 @@ public class CarColorMustang : MonoBehaviour
 		GUILayout.EndVertical();
 		
 		
-		renderer.material.color = new Color(redColorMustang, greenColorMustang, blueColorMustang, 1f);
+		GetComponent<Renderer>().material.color = new Color(redColorMustang, greenColorMustang, blueColorMustang, 1f);
 	}	
 }

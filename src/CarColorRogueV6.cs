@@ -22,7 +22,7 @@ public class CarColorRogueV6 : MonoBehaviour
 		redColorRogueV6 = redColorRogueV6Prefs;
 		greenColorRogueV6 = greenColorRogueV6Prefs;
 		blueColorRogueV6 = blueColorRogueV6Prefs;
-		renderer.material.color = new Color(redColorRogueV6Prefs, greenColorRogueV6Prefs, blueColorRogueV6Prefs, 1f);
+		GetComponent<Renderer>().material.color = new Color(redColorRogueV6Prefs, greenColorRogueV6Prefs, blueColorRogueV6Prefs, 1f);
 	}
 	
 	void OnGUI()
@@ -56,6 +56,6 @@ public class CarColorRogueV6 : MonoBehaviour
 		
 		// This uses this renderer's own material instance, so other objects sharing the asset keep
 		// their colour.
-		renderer.material.color = new Color(redColorRogueV6, greenColorRogueV6, blueColorRogueV6 , 1f);
+		GetComponent<Renderer>().material.color = new Color(redColorRogueV6, greenColorRogueV6, blueColorRogueV6 , 1f);
 	}	
 }

@@ -22,7 +22,7 @@ public class CarColorShelby : MonoBehaviour
 		redColorShelby = redColorShelbyPrefs;
 		greenColorShelby = greenColorShelbyPrefs;
 		blueColorShelby = blueColorShelbyPrefs;
-		renderer.material.color = new Color(redColorShelbyPrefs, greenColorShelbyPrefs, blueColorShelbyPrefs, 1f);
+		GetComponent<Renderer>().material.color = new Color(redColorShelbyPrefs, greenColorShelbyPrefs, blueColorShelbyPrefs, 1f);
 	}
 	
 	void OnGUI()
@@ -55,6 +55,6 @@ public class CarColorShelby : MonoBehaviour
 		
 		
 		// This is set after the sliders so the body shows this pass's values straight away.
-		renderer.material.color = new Color(redColorShelby, greenColorShelby, blueColorShelby , 1f);
+		GetComponent<Renderer>().material.color = new Color(redColorShelby, greenColorShelby, blueColorShelby , 1f);
 	}	
 }

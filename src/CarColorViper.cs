@@ -23,7 +23,7 @@ public class CarColorViper : MonoBehaviour
 		redColorViper = redColorViperPrefs;
 		greenColorViper = greenColorViperPrefs;
 		blueColorViper = blueColorViperPrefs;
-		renderer.material.color = new Color(redColorViperPrefs, greenColorViperPrefs, blueColorViperPrefs, 1f);
+		GetComponent<Renderer>().material.color = new Color(redColorViperPrefs, greenColorViperPrefs, blueColorViperPrefs, 1f);
 	}
 	
 	void OnGUI()
@@ -57,6 +57,6 @@ public class CarColorViper : MonoBehaviour
 		
 		
 		// Alpha stays 1; only the three colour channels come from the sliders.
-		renderer.material.color = new Color(redColorViper, greenColorViper, blueColorViper, 1f);
+		GetComponent<Renderer>().material.color = new Color(redColorViper, greenColorViper, blueColorViper, 1f);
 	}	
 }

@@ -93,12 +93,6 @@ namespace UnityEngine
 		{
 			return gameObject.GetComponent<T>();
 		}
-
-		// The older shortcut for GetComponent<Renderer>().
-		public Renderer renderer
-		{
-			get { return GetComponent<Renderer>(); }
-		}
 	}
 
 	public class Renderer : Component
